@@ -1,0 +1,14 @@
+namespace Jalrono.ApiLF.NET
+{
+  /// <summary>
+  /// Raw form called from native code. The strings are null-terminated char pointers, and pvContext
+  /// is an opaque pointer that the handler receives.
+  /// </summary>
+  public unsafe delegate void NativeStatusMessageHandler(
+    Jalrono.ApiLF.EStatusSource.ID eSource,
+    Jalrono.ApiLF.EStatusMessage.ID eMsg,
+    sbyte* pcSourceName,
+    sbyte* pcMessage,
+    int iValue,
+    void* pvContext);
+}
