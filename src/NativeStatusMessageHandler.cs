@@ -5,8 +5,8 @@ namespace Jalrono.ApiLF.NET
   /// is an opaque pointer that the handler receives.
   /// </summary>
   public unsafe delegate void NativeStatusMessageHandler(
-    Jalrono.ApiLF.EStatusSource.ID eSource,
-    Jalrono.ApiLF.EStatusMessage.ID eMsg,
+    EStatusSource eSource,
+    EStatusMessage eMsg,
     sbyte* pcSourceName,
     sbyte* pcMessage,
     int iValue,
