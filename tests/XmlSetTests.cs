@@ -52,28 +52,27 @@ namespace Jalrono.ApiLF.NET.Tests
                 Assert.True(Equals(Value(apProps[i].PropertyType, iSeed + i), apProps[i].GetValue(xSet)), apProps[i].Name);
         }
 
-        [Fact]
-        public void FocusSet_ReadsBackAndCopiesAllValues()
+        private static void AssertReadsBackAndCopies<T>(Action<T, T> fnCopyDataTo) where T : XmlDataBase, new()
         {
-            RxXmlFocus xSrc = Create<RxXmlFocus>(new XmlDocument());
-            RxXmlFocus xTrg = Create<RxXmlFocus>(new XmlDocument());
+            T xSrc = Create<T>(new XmlDocument());
+            T xTrg = Create<T>(new XmlDocument());
             Fill(xSrc, 1);
             AssertFilled(xSrc, 1);
 
-            xSrc.CopyDataTo(xTrg);
+            fnCopyDataTo(xSrc, xTrg);
             AssertFilled(xTrg, 1);
+        }
+
+        [Fact]
+        public void FocusSet_ReadsBackAndCopiesAllValues()
+        {
+            AssertReadsBackAndCopies<RxXmlFocus>((xSrc, xTrg) => xSrc.CopyDataTo(xTrg));
         }
 
         [Fact]
         public void PreProcSet_ReadsBackAndCopiesAllValues()
         {
-            RxXmlPreProc xSrc = Create<RxXmlPreProc>(new XmlDocument());
-            RxXmlPreProc xTrg = Create<RxXmlPreProc>(new XmlDocument());
-            Fill(xSrc, 1);
-            AssertFilled(xSrc, 1);
-
-            xSrc.CopyDataTo(xTrg);
-            AssertFilled(xTrg, 1);
+            AssertReadsBackAndCopies<RxXmlPreProc>((xSrc, xTrg) => xSrc.CopyDataTo(xTrg));
         }
 
         private static object[] DepthSets(RxXmlDepth xDepth)
