@@ -54,7 +54,7 @@ namespace Jalrono.ApiLF.NET
     Depth_Fill_IterCnt = 2125825,
     Depth_Fill_Enabled = 2125824,
     /// <summary>
-    /// Fuse uses two sub-ranges: 0x205000 for mean/median and 0x205200 for per-lens-type settings.
+    /// Fuse uses two sub-ranges: 0x205000 for mean/median and 0x205100 for per-lens-type settings.
     /// </summary>
     Depth_Fuse_LensTypeIdx = 2117888,
     Depth_Fuse_MeanMaxBlackPart = 2117634,

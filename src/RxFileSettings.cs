@@ -46,9 +46,11 @@ namespace Jalrono.ApiLF.NET
                 else
                 {
                     string sNewName = node.Name;
-                    // Names with "#" are text or comment nodes, not elements. Returning false
-                    // tells the caller the parent was a leaf, and any siblings after it are not
-                    // converted.
+                    // Comments are skipped, so the siblings after them are still converted.
+                    if (node.NodeType == XmlNodeType.Comment)
+                        continue;
+                    // Other names with "#" are text nodes, not elements. Returning false tells
+                    // the caller the parent was a leaf.
                     if (sNewName.Contains("#"))
                         return false;
 
@@ -76,9 +78,8 @@ namespace Jalrono.ApiLF.NET
         [return: MarshalAs(UnmanagedType.U1)]
         protected override bool OnDocLoaded()
         {
-            // The version attribute is read without a null check, so a file without it throws
-            // here.
-            if (m_xmlRoot.Attributes["version"].InnerText == "1.0")
+            // A file without the version attribute reads as "" here and is not converted.
+            if (m_xmlRoot.GetAttribute("version") == "1.0")
             {
                 // Keeps the loaded root, because New() below replaces m_xmlRoot with a fresh v2.0
                 // tree.

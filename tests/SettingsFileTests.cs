@@ -28,6 +28,9 @@ namespace Jalrono.ApiLF.NET.Tests
             Assert.True(xLoaded.Load(sFileName));
             Assert.Equal("2.0", xLoaded.Pars.Document.DocumentElement.GetAttribute("version"));
             Assert.NotNull(xLoaded.Pars.Document.SelectSingleNode("/rxlive_pars[@file_id='RxLiveSettings']/rx_pars"));
+
+            File.WriteAllText(sFileName, "<rxlive_pars file_id=\"RxLiveSettings\"><rx_pars/></rxlive_pars>");
+            Assert.True(xLoaded.Load(sFileName));
             File.Delete(sFileName);
         }
 
@@ -54,7 +57,7 @@ namespace Jalrono.ApiLF.NET.Tests
             string sFileName = Path.GetTempFileName();
             File.WriteAllText(sFileName,
                 "<rxlive_pars version=\"1.0\" file_id=\"RxLiveSettings\"><rx_pars>" +
-                "<RxPar_Gain>1.5</RxPar_Gain><camera><RxPar_Exposure>20</RxPar_Exposure><RxPar_Name>cam</RxPar_Name></camera><note>kept</note>" +
+                "<!-- gain --><RxPar_Gain>1.5</RxPar_Gain><camera><!-- exposure --><RxPar_Exposure>20</RxPar_Exposure><RxPar_Name>cam</RxPar_Name></camera><note>kept</note>" +
                 "</rx_pars></rxlive_pars>");
 
             RxFileSettings xSettings = new RxFileSettings();
